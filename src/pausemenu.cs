@@ -3,9 +3,6 @@ using UnityEngine.SceneManagement;
 
 public class pausemenu : MonoBehaviour
 {
-    /// <summary>
-    /// Static, so it keeps its value across scene loads.
-    /// </summary>
     public static bool gamepaused;
     public GameObject pauseUI;
     public GameObject Showscore;
@@ -44,6 +41,7 @@ public class pausemenu : MonoBehaviour
     {
         // timeScale persists across scene loads, so reset it before leaving.
         Time.timeScale = 1f;
+        gamepaused = false;
         SceneManager.LoadScene("Menu 124");
     }
 }
