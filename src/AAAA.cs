@@ -8,11 +8,11 @@ public class AAAA : MonoBehaviour
     void Update()
     {
         // Space reloads the current scene by name; L loads the next scene in build order.
-        if (Input.GetKey("space"))
+        if (Input.GetKeyDown(KeyCode.Space))
         {
             SceneManager.LoadScene(SceneManager.GetActiveScene().name);
         }
-        if (Input.GetKey("l"))
+        if (Input.GetKeyDown(KeyCode.L))
         {
             SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex + 1);
         }

@@ -15,7 +15,7 @@ public struct Vector3
 }
 
 public enum ForceMode { Force, VelocityChange }
-public enum KeyCode { Escape }
+public enum KeyCode { Escape, Space, L }
 
 public class Object
 {
