@@ -7,13 +7,11 @@ public class score : MonoBehaviour
     public Transform player;
     public Text scoretext;
     public Text your_text;
-    float sss;
     // Update is called once per frame
     void Update()
     {
         // The score is the player's z position rounded to a whole number, shown in both texts.
-        scoretext.text = (player.position.z).ToString("0");
-        sss = player.position.z;
-        your_text.text = sss.ToString("0");
+        scoretext.text = player.position.z.ToString("0");
+        your_text.text = player.position.z.ToString("0");
     }
 }
