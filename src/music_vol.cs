@@ -10,10 +10,10 @@ public class music_vol : MonoBehaviour
         // Writes the value unchanged to the mixer's exposed parameter "Vol".
         audioMX.SetFloat("Vol", volume);
     }
-    public void setQuality(int qualitIndex)
+    public void setQuality(int qualityIndex)
     {
         // Index into the project's list of quality levels.
-        QualitySettings.SetQualityLevel(qualitIndex);
+        QualitySettings.SetQualityLevel(qualityIndex);
     }
     public void SetFull(bool isfull)
     {
